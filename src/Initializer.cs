@@ -20,8 +20,7 @@ public class Initializer : MonoBehaviour
     {
         get
         {
-            // The getter always returns Android, whatever was assigned.
-            return PlatformMode.Android;
+            return _platformMode;
         }
         set { _platformMode = value; }
     }

@@ -8,8 +8,6 @@ public class URL
 	{
 		string url;
 		url = "https://games.example/developer/studio";
-		// Initializer.platformMode always reports Android, so the Android address is what comes
-		// back.
 		if (Initializer.platformMode == Initializer.PlatformMode.iOS) {
 			url = "https://apps.example/developer/studio";
 		} else if (Initializer.platformMode == Initializer.PlatformMode.Android) {
