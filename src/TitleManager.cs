@@ -115,6 +115,11 @@ public class TitleManager : LayoutController
 
     public void OpenPopupReview()
     {
+        // The player can ask never to be asked for a review again.
+        if (!UserData.IsGetNoReviewPopup ()) {
+            GameObject pr = Instantiate (Resources.Load ("Prefabs/Popup/Popup_Review")) as GameObject;
+            pr.transform.SetParent (popup.transform, false);
+        }
     }
 
 }
