@@ -13,6 +13,17 @@ public class Program
         initializer.AddComponent<Initializer> ();
         initializer.SendMessage ("Start");
 
+        GameObject title = Title ().gameObject;
+
+        string line;
+        while ((line = Console.ReadLine ()) != null) {
+            title.SendMessage (line.Trim ());
+        }
+    }
+
+    // The title object as the scene file sets it up, then activated.
+    public static TitleManager Title ()
+    {
         GameObject title = new GameObject ("Title");
         title.SetActive (false);
         TitleManager titleManager = title.AddComponent<TitleManager> ();
@@ -20,10 +31,6 @@ public class Program
         titleManager.soundOFF = new GameObject ("soundOFF");
         titleManager.popup = new GameObject ("popup");
         title.SetActive (true);
-
-        string line;
-        while ((line = Console.ReadLine ()) != null) {
-            title.SendMessage (line.Trim ());
-        }
+        return titleManager;
     }
 }

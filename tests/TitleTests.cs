@@ -29,19 +29,6 @@ public class TitleTests
         return output.ToString ();
     }
 
-    // The title object as the scene file sets it up, then activated.
-    private static TitleManager Title ()
-    {
-        GameObject title = new GameObject ("Title");
-        title.SetActive (false);
-        TitleManager titleManager = title.AddComponent<TitleManager> ();
-        titleManager.soundON = new GameObject ("soundON");
-        titleManager.soundOFF = new GameObject ("soundOFF");
-        titleManager.popup = new GameObject ("popup");
-        title.SetActive (true);
-        return titleManager;
-    }
-
     [Fact]
     public void BootCreatesThePersistentObjectsOnce ()
     {
@@ -76,7 +63,7 @@ public class TitleTests
         UserData.SetFlag ("IsHint");
         UserData.SetFlag ("StartGameOverAnimation");
         Sound.PlayBGM ("Title");
-        string output = Output (() => Title ());
+        string output = Output (() => Program.Title ());
 
         Assert.False (UserData.GetFlag ("IsHint"));
         Assert.False (UserData.GetFlag ("StartGameOverAnimation"));
@@ -84,7 +71,7 @@ public class TitleTests
         Assert.Contains ("[Ad] banner removed", output);
         Assert.Equal (1, UserData.GetPlayCount ());
 
-        TitleManager titleManager = Title ();
+        TitleManager titleManager = Program.Title ();
         Assert.True (titleManager.soundON.activeSelf);
         Assert.False (titleManager.soundOFF.activeSelf);
         titleManager.gameObject.SetActive (false);
@@ -95,12 +82,12 @@ public class TitleTests
     [Fact]
     public void StartOpensTheMangaOrTheContinuePopup ()
     {
-        TitleManager titleManager = Title ();
+        TitleManager titleManager = Program.Title ();
         Assert.Contains ("[Sound] pyoko", Output (() => titleManager.gameObject.SendMessage ("OnClickStart")));
         Assert.Equal ("MangaScene", SceneManager.GetActiveScene ().name);
 
         UserData.SetFlag ("GameStart");
-        titleManager = Title ();
+        titleManager = Program.Title ();
         titleManager.gameObject.SendMessage ("OnClickStart");
         Assert.Equal ("Popup_Continue(Clone)", titleManager.popup.transform.GetChild (0).gameObject.name);
     }
@@ -108,7 +95,7 @@ public class TitleTests
     [Fact]
     public void ContinueLoadsTheGameOnlyWhenOneWasStarted ()
     {
-        TitleManager titleManager = Title ();
+        TitleManager titleManager = Program.Title ();
         titleManager.gameObject.SendMessage ("OnClickContinue");
         Assert.Equal ("MangaScene", SceneManager.GetActiveScene ().name);
 
@@ -120,7 +107,7 @@ public class TitleTests
     [Fact]
     public void LinksOpenTheirAddresses ()
     {
-        GameObject title = Title ().gameObject;
+        GameObject title = Program.Title ().gameObject;
         Assert.Equal ("[Sound] pyoko\n[Analytics] OnClickOtherApp\n[URL] open " + URL.OtherAppURL () + "\n", Output (() => title.SendMessage ("OnClickOtherApp")));
         Assert.Equal ("[Sound] pyoko\n[URL] open " + URL.HelpTheCat1URL () + "\n", Output (() => title.SendMessage ("OnClickBanner")));
         Assert.Equal ("[Sound] pyoko\n[URL] open " + URL.PrivacyPolicyURL () + "\n", Output (() => title.SendMessage ("OnClickPrivacyPolicy")));
@@ -129,7 +116,7 @@ public class TitleTests
     [Fact]
     public void SoundSwitchSilencesEverythingAndIsStored ()
     {
-        TitleManager titleManager = Title ();
+        TitleManager titleManager = Program.Title ();
         Assert.Contains ("[Sound] Title muted", Output (() => titleManager.gameObject.SendMessage ("SoundSwitchChange")));
         Assert.False (titleManager.soundON.activeSelf);
         Assert.True (titleManager.soundOFF.activeSelf);
@@ -142,7 +129,7 @@ public class TitleTests
         });
         Assert.DoesNotContain ("pyoko", silent);
         Assert.DoesNotContain ("play", silent);
-        Assert.False (Title ().soundON.activeSelf);
+        Assert.False (Program.Title ().soundON.activeSelf);
 
         Assert.Contains ("[Sound] Title heard again", Output (() => titleManager.gameObject.SendMessage ("SoundSwitchChange")));
         Assert.True (titleManager.soundON.activeSelf);
@@ -152,7 +139,7 @@ public class TitleTests
     [Fact]
     public void ReviewPopupOpensUntilThePlayerDeclines ()
     {
-        TitleManager titleManager = Title ();
+        TitleManager titleManager = Program.Title ();
         titleManager.gameObject.SendMessage ("OpenPopupReview");
         Assert.Equal ("Popup_Review(Clone)", titleManager.popup.transform.GetChild (0).gameObject.name);
 
