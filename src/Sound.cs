@@ -42,15 +42,18 @@ public class Sound
 
     public static void SetSoundEnable ()
     {
-        isEnable = true;
-        PlayerPrefs.SetInt ("SoundEnable", 1);
-        SetMute ();
+        SetSound (true);
     }
 
     public static void SetSoundDisable ()
     {
-        isEnable = false;
-        PlayerPrefs.SetInt ("SoundEnable", 0);
+        SetSound (false);
+    }
+
+    private static void SetSound (bool enable)
+    {
+        isEnable = enable;
+        PlayerPrefs.SetInt ("SoundEnable", enable ? 1 : 0);
         SetMute ();
     }
 
