@@ -14,7 +14,7 @@ public class ButtonAction : MonoBehaviour
 	{
         switch (actionType) {
         case 0:
-            ActionType ();
+            ActionType0 ();
             break;
         case 1:
             ActionType1 ();
@@ -24,7 +24,7 @@ public class ButtonAction : MonoBehaviour
 		}
 	}
 	
-	private void ActionType () 
+	private void ActionType0 () 
 	{
 		// A scale of 100 gives 90 while pressed, tweened over 0.2 s. Release tweens back to scale,
 		// and z stays 1.
